@@ -12,10 +12,7 @@ namespace UsersHierarchy.UI.JsonParserBI
     public class JsonParser
     {
 
-/// <summary>
-/// Absolute path, so the file is only found on a machine with this exact layout.
-/// </summary>
-private const string filePath = @"E:\UsersHierarchy\UsersHierarchy.UI\UsersHierarchy.UI\InputFile\userHeirarchy.json";
+private static readonly string filePath = Path.Combine(AppContext.BaseDirectory, "InputFile", "userHeirarchy.json");
 
         public static SystemComponent parseJson()
         {
